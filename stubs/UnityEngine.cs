@@ -43,7 +43,6 @@ public class Transform {
 public class GameObject {
     internal MonoBehaviour behaviour;
     public Transform transform => behaviour.transform;
-    public GameObject gameObject => this;
 }
 
 public class MonoBehaviour {

@@ -50,10 +50,8 @@ public class Game : MonoBehaviour {
         if (Input.GetKey(KeyCode.Minus)) {
             Timer += Time.deltaTime;
             for (int i = 0; i < Mathf.CeilToInt(Timer * Timer); i++) {
-                GameObject obj;
                 try {
-                    obj = Atoms.Pop();
-                    Destroy(obj.gameObject);
+                    Destroy(Atoms.Pop());
                 } catch (System.InvalidOperationException) {
                     return;
                 }
