@@ -69,7 +69,7 @@ public static class Random {
 
 public static class Mathf {
     public static float Pow(float f, float p) => MathF.Pow(f, p);
-    public static float Log(float f, float p) => (float) Math.Log(f, p);
+    public static float Log(float f, float p) => MathF.Log(f, p);
     public static float Sin(float f) => MathF.Sin(f);
     public static int CeilToInt(float f) => (int) MathF.Ceiling(f);
 }
